@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data.SqlClient;
 
 namespace EjecutarRecepcionEle
@@ -8,7 +9,7 @@ namespace EjecutarRecepcionEle
         {
             try
             {
-                SqlConnection cn = new SqlConnection("Data Source=192.168.1.11\\SQLBKP2017;Initial Catalog=CorreoPwm_Test;User ID=sa;Password=<password>");
+                SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["CorreoPwm"].ConnectionString);
                 cn.Open();
                 return cn;
             }

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Net;
 
 namespace EjecutarRecepcionEle
@@ -8,7 +9,7 @@ namespace EjecutarRecepcionEle
         {
             try
             {
-                WebRequest request = WebRequest.Create("https://reception.example/ClientesCO730WMD/WebForms/RecepcionElectronica.aspx?from=09&aut=S");
+                WebRequest request = WebRequest.Create(ConfigurationManager.AppSettings["urlRecepcion"]);
                 WebResponse response = request.GetResponse(); 
             }
             catch (System.Exception e)

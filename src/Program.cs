@@ -14,6 +14,8 @@ namespace EjecutarRecepcionEle
             }
             catch (System.Exception e)
             {
+                System.Console.Error.WriteLine(e.Message);
+                System.Environment.ExitCode = 1;
             }
         }
     }

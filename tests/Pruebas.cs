@@ -21,9 +21,10 @@ namespace EjecutarRecepcionEle.Tests
             pedido.ContinueWith(t => t.Result.Response.Close());
             typeof(Consulta).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
             Assert.True(pedido.IsCompletedSuccessfully);
-            var recibido = pedido.Result.Request;
+            Assert.EndsWith("/RecepcionElectronica.aspx?from=09&aut=S", pedido.Result.Request.RawUrl);
             escucha.Stop();
-            Assert.Equal(url.AbsolutePath + " GET 09 S", string.Join(" ", recibido.Url.AbsolutePath, recibido.HttpMethod, recibido.QueryString["from"], recibido.QueryString["aut"]));
+            typeof(Consulta).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            Assert.Equal(1, Environment.ExitCode);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ namespace EjecutarRecepcionEle
 {
     public  class Conexion
     {
-        public SqlConnection genearConexion()
+        public SqlConnection generarConexion()
         {
             try
             {

@@ -14,7 +14,7 @@ namespace EjecutarRecepcionEle
         {
             try
             {
-                using (cn = conexion.genearConexion())
+                using (cn = conexion.generarConexion())
                 {
                     List<ModeloEmpresa> lst = new List<ModeloEmpresa>();
                     SqlCommand cmd = new SqlCommand("SELECT* FROM wm_parametro WHERE estado= 'A'", cn);

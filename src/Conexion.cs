@@ -13,7 +13,7 @@ namespace EjecutarRecepcionEle
                 cn.Open();
                 return cn;
             }
-            catch (System.IO.IOException e)
+            catch (System.IO.IOException)
             {
                 return null;
             }

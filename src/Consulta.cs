@@ -42,7 +42,7 @@ namespace EjecutarRecepcionEle
                     return lst;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }

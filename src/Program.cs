@@ -10,7 +10,7 @@ namespace EjecutarRecepcionEle
             try
             {
                 WebRequest request = WebRequest.Create(ConfigurationManager.AppSettings["urlRecepcion"]);
-                WebResponse response = request.GetResponse(); 
+                request.GetResponse();
             }
             catch (System.Exception e)
             {
